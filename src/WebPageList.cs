@@ -34,7 +34,7 @@ namespace SmartNet_Browser
 
         public WebPageList Clone()
         {
-            return (WebPageList) this.MemberwiseClone();
+            return new WebPageList(this);
         }
 
         /// <summary>
@@ -80,8 +80,8 @@ namespace SmartNet_Browser
                 // the current culture, so lines read back as expected only under the same culture
                 // that wrote them.
                 strs = strln.Split('>');
-                string url = strs[0];
-                string nom = strs[1];
+                string url = strs[1];
+                string nom = strs[0];
                 visitTime = DateTime.Parse(strs[2]);
                 str.Add(new WebPage(url, nom, visitTime));
             }
