@@ -70,7 +70,7 @@ namespace SmartNet_Browser
 
         public static WebPageList FromStringCollection(StringCollection collection)
         {
-            WebPageList str = new WebPageList();
+            WebPageList list = new WebPageList();
             string[] strs;
             DateTime visitTime;
             foreach (string strln in collection)
@@ -83,9 +83,9 @@ namespace SmartNet_Browser
                 string url = strs[1];
                 string nom = strs[0];
                 visitTime = DateTime.Parse(strs[2]);
-                str.Add(new WebPage(url, nom, visitTime));
+                list.Add(new WebPage(url, nom, visitTime));
             }
-            return str;
+            return list;
         }
 
         public bool ContainsPage(string url)
