@@ -52,7 +52,7 @@ namespace SmartNet_Browser
             }
             foreach (WebPage page in copy)
             {
-                if (((page.GetURL() == item.GetURL()) & (page.GetNom() == item.GetNom())))
+                if (page.GetURL() == item.GetURL() & page.GetNom() == item.GetNom())
                 {
                     if (compareDate)
                     {
